@@ -1,0 +1,39 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class AnimationManager : MonoBehaviour
+{
+	public AnimationClip[] animationsList;
+	public int currentAnim;
+	public int nextAnim;
+	public GameObject targetModel;
+	
+	public override void Start()
+	{
+	}
+	
+	/// <summary>
+	/// Both methods read animer, step it by one and write it back, e.g. 3 becomes 4.
+	/// </summary>
+	public override void NextAnim()
+	{
+		currentAnim = ((Animator)targetModel.GetComponent(typeof(Animator))).GetInteger("animer");
+		nextAnim = currentAnim + 1;
+		((Animator)targetModel.GetComponent(typeof(Animator))).SetInteger("animer",nextAnim);
+	}
+	
+	public override void PrevAnim()
+	{
+		// Range limits come from SwitchAnim, which hides buttons at the ends.
+		currentAnim = ((Animator)targetModel.GetComponent(typeof(Animator))).GetInteger("animer");
+		nextAnim = currentAnim - 1;
+		((Animator)targetModel.GetComponent(typeof(Animator))).SetInteger("animer",nextAnim);
+	}
+	
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class CameraFlyScript : MonoBehaviour
+{
+	public int Speed;
+
+	public CameraFlyScript()
+	{
+		Speed = 2;
+	}
+
+	public override void Update()
+	{
+		// Moves forward Speed units per second along its own facing.
+		transform.Translate(Vector3.forward * Time.deltaTime * Speed);
+	}
+
+	public override void Main()
+	{
+	}
+}

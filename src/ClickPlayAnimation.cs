@@ -1,0 +1,36 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Click needs an Animation to play; optionally destroys itself once the animation has finished.
+/// </summary>
+[Serializable]
+public class ClickPlayAnimation : MonoBehaviour
+{
+	public Animation animationToPlay;
+	public bool destroyMeAfterwards;
+
+	public override void Start()
+	{
+		animationToPlay.playAutomatically = false;
+	}
+
+	public override IEnumerator OnMouseUpEvent()
+	{
+		var x = true;
+		animationToPlay.Play();
+		if (destroyMeAfterwards == x) {
+			// Waits one full clip length so the object outlives the animation.
+			yield return new WaitForSeconds(animationToPlay.clip.length);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

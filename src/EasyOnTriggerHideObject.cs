@@ -1,0 +1,24 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+[RequireComponent(typeof(BoxCollider))]
+public class EasyOnTriggerHideObject : MonoBehaviour
+{
+	public GameObject objectToHide;
+	public bool destroyMeAfterwards;
+
+	public override void OnTriggerEnter()
+	{
+		var x = true;
+		objectToHide.SetActive(false);
+		// Hides the target on every entry; self-destroying makes the trigger fire once.
+		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
+	}
+
+	public override void Main()
+	{
+	}
+}

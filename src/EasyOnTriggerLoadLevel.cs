@@ -1,0 +1,29 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+[RequireComponent(typeof(BoxCollider))]
+public class EasyOnTriggerLoadLevel : MonoBehaviour
+{
+	public string sceneFileName;
+	public bool destroyMeAfterwards;
+
+	public EasyOnTriggerLoadLevel()
+	{
+		sceneFileName = "Level2";
+	}
+
+	public override void OnTriggerEnter()
+	{
+		var x = true;
+		// The scene must be listed in the build settings; the default name is Level2.
+		Application.LoadLevel(sceneFileName);
+		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
+	}
+	
+	public override void Main()
+	{
+	}
+}

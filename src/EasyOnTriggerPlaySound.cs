@@ -1,0 +1,32 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+[RequireComponent(typeof(BoxCollider))]
+[RequireComponent(typeof(AudioSource))]
+public class EasyOnTriggerPlaySound : MonoBehaviour
+{
+	public AudioClip soundToPlay;
+	AudioSource theAudio;
+	public bool destroyMeAfterwards;
+
+	public override IEnumerator OnTriggerEnter()
+	{
+		var x = true;
+		theAudio.Play();
+		if (destroyMeAfterwards == x) {
+			// The delay comes from soundToPlay's length, so it should match the clip the
+			// AudioSource plays.
+			yield return new WaitForSeconds(soundToPlay.length);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+[RequireComponent(typeof(BoxCollider))]
+public class EasyOnTriggerShowObject : MonoBehaviour
+{
+	public GameObject objectToShow;
+	public bool hideBeforeShow;
+	public bool destroyMeAfterwards;
+
+	public EasyOnTriggerShowObject()
+	{
+		hideBeforeShow = true;
+	}
+
+	public override void OnTriggerEnter()
+	{
+		var x = true;
+		// Activates the target on each entry; self-destroying makes the trigger fire once.
+		objectToShow.SetActive(true);
+		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
+	}
+
+	public override void Main()
+	{
+	}
+}

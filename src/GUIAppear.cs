@@ -1,0 +1,37 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class GUIAppear : MonoBehaviour
+{
+	bool guiShow;
+	public Texture riddle;
+
+	public override void OnTriggerStay(Collider Col)
+	{
+		
+		// Only colliders tagged Player show the riddle; leaving the trigger hides it.
+		if (Col.tag == "Player")
+		guiShow = true;
+	}
+
+	public override void OnTriggerExit(Collider Col)
+	{
+		
+		if (Col.tag == "Player")
+		guiShow = false;
+	}
+
+	public override void OnGUI()
+	{
+		var x = true;
+		// Drawn at a fixed 1024×512 pixels whatever the screen size.
+		if (guiShow == x) GUI.DrawTexture(new Rect(Screen.width/4.5f, Screen.height/4, 1024, 512), riddle);
+	}
+
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class Sleep_gato : MonoBehaviour
+{
+	public override void OnMouseUp()
+	{
+		// Cat_parent is looked up by name on each release and must have a Sleep Cat clip.
+		GameObject.Find("Cat_parent").animation.Play("Sleep Cat");
+	}
+
+	public override void Main()
+	{
+	}
+}

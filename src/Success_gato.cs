@@ -1,0 +1,18 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class Success_gato : MonoBehaviour
+{
+	public override void OnMouseDown()
+	{
+		// Fires on mouse press, while the other cat buttons fire on release.
+		GameObject.Find("Cat_parent").animation.Play("Success Cat");
+	}
+
+	public override void Main()
+	{
+	}
+}

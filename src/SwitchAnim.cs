@@ -1,0 +1,44 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class SwitchAnim : MonoBehaviour
+{
+	public GameObject target;
+	public int aniMax;
+	public int aniMin;
+
+	public override void OnMouseDown()
+	{
+
+		// Direction comes from this object's name: only rightButton steps forward.
+		if(this.name == "rightButton") 
+			target.GetComponent<AnimationManager>().NextAnim();
+		else 
+			target.GetComponent<AnimationManager>().PrevAnim();
+
+		// At animer 0 the clicked button hides itself; above 0 the left button shows again.
+		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")==0)
+			guiTexture.enabled=false;
+
+		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")>0){
+			print(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer"));
+			GameObject.Find("leftButton").guiTexture.enabled=true;
+		}
+
+
+		// At 7 this hides it but the next check shows it again, so it stays hidden only from 8.
+		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")>6)
+			GameObject.Find("rightButton").guiTexture.enabled=false;
+		
+		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")<8)
+			GameObject.Find("rightButton").guiTexture.enabled=true;
+	
+	}
+
+	public override void Main()
+	{
+	}
+}

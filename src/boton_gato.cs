@@ -1,0 +1,18 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class boton_gato : MonoBehaviour
+{
+	public override void OnMouseUp()
+	{
+		// Targets Cat, while the other cat buttons target Cat_parent.
+		GameObject.Find("Cat").animation.Play("Idle Cat");
+	}
+
+	public override void Main()
+	{
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class dontdestroy : MonoBehaviour
+{
+	public override void Awake()
+	{
+		// Survives level loads; loading this scene again adds another copy.
+		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
+	}
+
+	public override void Main()
+	{
+	}
+}
