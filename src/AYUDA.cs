@@ -8,14 +8,14 @@ public class AYUDA : MonoBehaviour
 {
 	public bool showButton;
 
-	public override void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		var opciones = GameObject.Find("OPCIONES");
 		// Only ever shows OPCIONES when showButton is set; it never hides it.
 		if(showButton) opciones.active = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

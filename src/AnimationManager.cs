@@ -11,21 +11,21 @@ public class AnimationManager : MonoBehaviour
 	public int nextAnim;
 	public GameObject targetModel;
 	
-	public override void Start()
+	public virtual void Start()
 	{
 	}
 	
 	/// <summary>
 	/// Both methods read animer, step it by one and write it back, e.g. 3 becomes 4.
 	/// </summary>
-	public override void NextAnim()
+	public virtual void NextAnim()
 	{
 		currentAnim = ((Animator)targetModel.GetComponent(typeof(Animator))).GetInteger("animer");
 		nextAnim = currentAnim + 1;
 		((Animator)targetModel.GetComponent(typeof(Animator))).SetInteger("animer",nextAnim);
 	}
 	
-	public override void PrevAnim()
+	public virtual void PrevAnim()
 	{
 		// Range limits come from SwitchAnim, which hides buttons at the ends.
 		currentAnim = ((Animator)targetModel.GetComponent(typeof(Animator))).GetInteger("animer");
@@ -33,7 +33,7 @@ public class AnimationManager : MonoBehaviour
 		((Animator)targetModel.GetComponent(typeof(Animator))).SetInteger("animer",nextAnim);
 	}
 	
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

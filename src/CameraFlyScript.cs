@@ -13,13 +13,13 @@ public class CameraFlyScript : MonoBehaviour
 		Speed = 2;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// Moves forward Speed units per second along its own facing.
 		transform.Translate(Vector3.forward * Time.deltaTime * Speed);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

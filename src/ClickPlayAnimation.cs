@@ -14,12 +14,12 @@ public class ClickPlayAnimation : MonoBehaviour
 	public Animation animationToPlay;
 	public bool destroyMeAfterwards;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		animationToPlay.playAutomatically = false;
 	}
 
-	public override IEnumerator OnMouseUpEvent()
+	public virtual IEnumerator OnMouseUpEvent()
 	{
 		var x = true;
 		animationToPlay.Play();
@@ -30,7 +30,7 @@ public class ClickPlayAnimation : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

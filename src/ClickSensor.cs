@@ -12,34 +12,34 @@ public class ClickSensor : MonoBehaviour
 	public bool detectMouseEnter;
 	public bool detectMouseExit;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		// This object must have a parent: ClickSensorTransmit is added to the parent when this
 		// starts.
 		transform.parent.gameObject.AddComponent("ClickSensorTransmit");
 	}
 
-	public override void OnMouseDownEvent()
+	public virtual void OnMouseDownEvent()
 	{
 	}
 
-	public override void OnMouseUpEvent()
+	public virtual void OnMouseUpEvent()
 	{
 	}
 
-	public override void OnMouseDragEvent()
+	public virtual void OnMouseDragEvent()
 	{
 	}
 
-	public override void OnMouseEnterEvent()
+	public virtual void OnMouseEnterEvent()
 	{
 	}
 
-	public override void OnMouseExitEvent()
+	public virtual void OnMouseExitEvent()
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

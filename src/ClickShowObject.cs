@@ -15,21 +15,21 @@ public class ClickShowObject : MonoBehaviour
 		hideBeforeShow = true;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		var x = true;
 		// hideBeforeShow defaults to true, so the target starts hidden and the click reveals it.
 		if (hideBeforeShow == x) objectToHide.SetActive(false);
 	}
 
-	public override void OnMouseUpEvent()
+	public virtual void OnMouseUpEvent()
 	{
 		var x = true;
 		objectToHide.SetActive(true);
 		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

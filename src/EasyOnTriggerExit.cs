@@ -7,13 +7,13 @@ using Boo.Lang.Runtime;
 [RequireComponent(typeof(BoxCollider))]
 public class EasyOnTriggerExit : MonoBehaviour
 {
-	public override void OnTriggerEnter()
+	public virtual void OnTriggerEnter()
 	{
 		// Any collider entering this trigger quits the application.
 		Application.Quit();
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

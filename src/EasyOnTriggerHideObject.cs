@@ -10,7 +10,7 @@ public class EasyOnTriggerHideObject : MonoBehaviour
 	public GameObject objectToHide;
 	public bool destroyMeAfterwards;
 
-	public override void OnTriggerEnter()
+	public virtual void OnTriggerEnter()
 	{
 		var x = true;
 		objectToHide.SetActive(false);
@@ -18,7 +18,7 @@ public class EasyOnTriggerHideObject : MonoBehaviour
 		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -15,7 +15,7 @@ public class EasyOnTriggerLoadLevel : MonoBehaviour
 		sceneFileName = "Level2";
 	}
 
-	public override void OnTriggerEnter()
+	public virtual void OnTriggerEnter()
 	{
 		var x = true;
 		// The scene must be listed in the build settings; the default name is Level2.
@@ -23,7 +23,7 @@ public class EasyOnTriggerLoadLevel : MonoBehaviour
 		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
 	}
 	
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -15,7 +15,7 @@ public class EasyOnTriggerOpenWebsite : MonoBehaviour
 		websiteURL = "http://www.google.com";
 	}
 
-	public override void OnTriggerEnter()
+	public virtual void OnTriggerEnter()
 	{
 		var x = true;
 		if (websiteURL.IndexOf("http://") == -1) {
@@ -26,7 +26,7 @@ public class EasyOnTriggerOpenWebsite : MonoBehaviour
 		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

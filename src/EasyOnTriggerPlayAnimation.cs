@@ -12,7 +12,7 @@ public class EasyOnTriggerPlayAnimation : MonoBehaviour
 	public Animation animationToPlay;
 	public bool destroyMeAfterwards;
 
-	public override IEnumerator OnTriggerEnter()
+	public virtual IEnumerator OnTriggerEnter()
 	{
 		var x = true;
 		// Plays the component's default clip, whose length also sets the destroy delay.
@@ -24,7 +24,7 @@ public class EasyOnTriggerPlayAnimation : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

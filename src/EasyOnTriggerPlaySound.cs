@@ -14,7 +14,7 @@ public class EasyOnTriggerPlaySound : MonoBehaviour
 	AudioSource theAudio;
 	public bool destroyMeAfterwards;
 
-	public override IEnumerator OnTriggerEnter()
+	public virtual IEnumerator OnTriggerEnter()
 	{
 		var x = true;
 		theAudio.Play();
@@ -26,7 +26,7 @@ public class EasyOnTriggerPlaySound : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

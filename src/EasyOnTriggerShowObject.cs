@@ -16,7 +16,7 @@ public class EasyOnTriggerShowObject : MonoBehaviour
 		hideBeforeShow = true;
 	}
 
-	public override void OnTriggerEnter()
+	public virtual void OnTriggerEnter()
 	{
 		var x = true;
 		// Activates the target on each entry; self-destroying makes the trigger fire once.
@@ -24,7 +24,7 @@ public class EasyOnTriggerShowObject : MonoBehaviour
 		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -8,7 +8,7 @@ public class FireParticles4 : MonoBehaviour
 {
 	public GameObject ParticleA;
 	
-	public override void Update()
+	public virtual void Update()
 	{
 		var hit = new RaycastHit();
 		var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -24,7 +24,7 @@ public class FireParticles4 : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

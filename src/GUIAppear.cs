@@ -9,7 +9,7 @@ public class GUIAppear : MonoBehaviour
 	bool guiShow;
 	public Texture riddle;
 
-	public override void OnTriggerStay(Collider Col)
+	public virtual void OnTriggerStay(Collider Col)
 	{
 		
 		// Only colliders tagged Player show the riddle; leaving the trigger hides it.
@@ -17,21 +17,21 @@ public class GUIAppear : MonoBehaviour
 		guiShow = true;
 	}
 
-	public override void OnTriggerExit(Collider Col)
+	public virtual void OnTriggerExit(Collider Col)
 	{
 		
 		if (Col.tag == "Player")
 		guiShow = false;
 	}
 
-	public override void OnGUI()
+	public virtual void OnGUI()
 	{
 		var x = true;
 		// Drawn at a fixed 1024×512 pixels whatever the screen size.
 		if (guiShow == x) GUI.DrawTexture(new Rect(Screen.width/4.5f, Screen.height/4, 1024, 512), riddle);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -13,7 +13,7 @@ public class Helpbutton : MonoBehaviour
 		raptor = true;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		
 		// Sizes use screen width for both sides so the buttons stay square.
@@ -26,7 +26,7 @@ public class Helpbutton : MonoBehaviour
 		GameObject.Find("animationList").guiTexture.pixelInset = new Rect(Screen.width/2 - Screen.height*0.9f*313/349/2, Screen.height*0.05f, Screen.height*0.9f*313/349, Screen.height*0.9f);
 	}
 	
-	public override void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 	
 		// Each click flips the help image's visibility.
@@ -36,7 +36,7 @@ public class Helpbutton : MonoBehaviour
 			GameObject.Find("animationList").guiTexture.enabled = false;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -13,13 +13,13 @@ public class Light_Rotation : MonoBehaviour
 		speed = 1f;
 	}
 
-	public override void FixedUpdate()
+	public virtual void FixedUpdate()
 	{
 		// Turns speed degrees per physics step, so the rate follows the fixed timestep.
 		transform.Rotate(0, speed, 0);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -30,7 +30,7 @@ public class MouseOrbit : MonoBehaviour
 		yMaxLimit = 80;
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		var angles = transform.eulerAngles;
 		x = angles.y;
@@ -39,7 +39,7 @@ public class MouseOrbit : MonoBehaviour
 		if ((bool)rigidbody) rigidbody.freezeRotation = true;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// camera can only move with a mouse drag
 		if(Input.GetMouseButtonDown(0))
@@ -48,7 +48,7 @@ public class MouseOrbit : MonoBehaviour
 		    navigation = false;
 	}
 
-	public override void LateUpdate()
+	public virtual void LateUpdate()
 	{
 		if ((bool)target &&navigation)
 		{
@@ -72,7 +72,7 @@ public class MouseOrbit : MonoBehaviour
 		if (angle > 360) angle -= 360;
 		return Mathf.Clamp(angle, min, max);
 	}
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

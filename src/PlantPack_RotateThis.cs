@@ -17,14 +17,14 @@ public class PlantPack_RotateThis : MonoBehaviour
 		rotationVector = new Vector3(rotationSpeedX, rotationSpeedY, rotationSpeedZ);
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// Speeds are degrees per second via deltaTime; the default spins 90 degrees per second
 		// around X.
 		transform.Rotate(new Vector3(rotationSpeedX, rotationSpeedY, rotationSpeedZ) * Time.deltaTime);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

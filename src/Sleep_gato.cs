@@ -6,13 +6,13 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class Sleep_gato : MonoBehaviour
 {
-	public override void OnMouseUp()
+	public virtual void OnMouseUp()
 	{
 		// Cat_parent is looked up by name on each release and must have a Sleep Cat clip.
 		GameObject.Find("Cat_parent").animation.Play("Sleep Cat");
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -6,13 +6,13 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class Success_gato : MonoBehaviour
 {
-	public override void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// Fires on mouse press, while the other cat buttons fire on release.
 		GameObject.Find("Cat_parent").animation.Play("Success Cat");
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -10,7 +10,7 @@ public class SwitchAnim : MonoBehaviour
 	public int aniMax;
 	public int aniMin;
 
-	public override void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 
 		// Direction comes from this object's name: only rightButton steps forward.
@@ -38,7 +38,7 @@ public class SwitchAnim : MonoBehaviour
 	
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -6,13 +6,13 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class Talk_gato : MonoBehaviour
 {
-	public override void OnMouseUp()
+	public virtual void OnMouseUp()
 	{
 		// Needs an active object named Cat_parent with a Talk Cat clip.
 		GameObject.Find("Cat_parent").animation.Play("Talk Cat");
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -19,7 +19,7 @@ public class VolumetriccloudScript : MonoBehaviour
 		CloudHeight = 20;
 	}
 
-	public override void LateUpdate()
+	public virtual void LateUpdate()
 	{
 		CloudAlt = transform.position.y - 0;
 		var particles = particleEmitter.particles;
@@ -32,7 +32,7 @@ public class VolumetriccloudScript : MonoBehaviour
 		particleEmitter.particles = particles;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -6,13 +6,13 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class boton_gato : MonoBehaviour
 {
-	public override void OnMouseUp()
+	public virtual void OnMouseUp()
 	{
 		// Targets Cat, while the other cat buttons target Cat_parent.
 		GameObject.Find("Cat").animation.Play("Idle Cat");
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -6,13 +6,13 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class dontdestroy : MonoBehaviour
 {
-	public override void Awake()
+	public virtual void Awake()
 	{
 		// Survives level loads; loading this scene again adds another copy.
 		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

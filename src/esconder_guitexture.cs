@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class esconder_guitexture : MonoBehaviour
 {
-	public override void Main()
+	public virtual void Main()
 	{
 		// Hides only the renderer; the object stays active and its scripts keep running.
 		renderer.enabled = false;

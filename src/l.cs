@@ -6,15 +6,15 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class l : MonoBehaviour
 {
-	public override void Start()
+	public virtual void Start()
 	{
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }
