@@ -19,8 +19,7 @@ public class EasyOnTriggerPlaySound : MonoBehaviour
 		var x = true;
 		theAudio.Play();
 		if (destroyMeAfterwards == x) {
-			// The delay comes from soundToPlay's length, so it should match the clip the
-			// AudioSource plays.
+			// The delay comes from soundToPlay's length, the clip that the AudioSource plays.
 			yield return new WaitForSeconds(soundToPlay.length);
 			UnityEngine.Object.Destroy(gameObject);
 		}
@@ -28,5 +27,7 @@ public class EasyOnTriggerPlaySound : MonoBehaviour
 
 	public virtual void Main()
 	{
+		theAudio = audio;
+		theAudio.clip = soundToPlay;
 	}
 }
