@@ -90,7 +90,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+		public string tag => gameObject.tag;
 		public Transform transform => gameObject.transform;
 		public Animation animation => gameObject.animation;
 		public AudioSource audio => gameObject.audio;
@@ -110,8 +110,6 @@ namespace UnityEngine
 		internal bool awoke, started;
 
 		public static void print(object message) => Engine.Say(message?.ToString());
-
-		public void StartCoroutine(IEnumerator routine) => Engine.Resume(new Engine.Routine { owner = this, body = routine });
 	}
 
 	public class Transform : Component
@@ -178,7 +176,7 @@ namespace UnityEngine
 			if (m == null) return;
 			try
 			{
-				if (m.Invoke(b, m.GetParameters().Length == 0 ? null : new[] { arg }) is IEnumerator routine) b.StartCoroutine(routine);
+				if (m.Invoke(b, m.GetParameters().Length == 0 ? null : new[] { arg }) is IEnumerator routine) Resume(new Routine { owner = b, body = routine });
 			}
 			catch (TargetInvocationException e)
 			{
