@@ -20,7 +20,6 @@ namespace UnityEngine
 		public static Vector3 operator +(Vector3 a, Vector3 b) => From(a.N + b.N);
 		public static Vector3 operator -(Vector3 a, Vector3 b) => From(a.N - b.N);
 		public static Vector3 operator *(Vector3 a, float d) => From(a.N * d);
-		public static Vector3 operator *(float d, Vector3 a) => From(a.N * d);
 		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 	}
 
