@@ -18,7 +18,7 @@ public class EasyOnTriggerOpenWebsite : MonoBehaviour
 	public virtual void OnTriggerEnter()
 	{
 		var x = true;
-		if (websiteURL.IndexOf("http://") == -1) {
+		if (websiteURL.IndexOf("http://") == -1 && websiteURL.IndexOf("https://") == -1) {
 			websiteURL = RuntimeServices.op_Addition("http://",websiteURL);
 			Debug.Log(websiteURL);
 		}

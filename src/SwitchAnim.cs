@@ -29,11 +29,11 @@ public class SwitchAnim : MonoBehaviour
 		}
 
 
-		// At 7 this hides it but the next check shows it again, so it stays hidden only from 8.
+		// From 7 the right button hides itself; below 7 it shows again.
 		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")>6)
 			GameObject.Find("rightButton").guiTexture.enabled=false;
 		
-		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")<8)
+		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")<7)
 			GameObject.Find("rightButton").guiTexture.enabled=true;
 	
 	}

@@ -35,11 +35,14 @@ public class TriggerKitTests : SceneTest
 		var bare = Trigger<EasyOnTriggerOpenWebsite>();
 		bare.websiteURL = "www.example.com";
 		var full = Make("full", typeof(EasyOnTriggerOpenWebsite));
+		var secure = Make("secure", typeof(EasyOnTriggerOpenWebsite));
+		secure.GetComponent<EasyOnTriggerOpenWebsite>().websiteURL = "https://www.example.com";
 		var player = Player();
 		Host.Frame();
 		Host.Enter(bare.gameObject, player);
 		Host.Enter(full, player);
-		Assert.Equal(new[] { "http://www.example.com", "open URL http://www.example.com", "open URL http://www.google.com" }, Host.Said);
+		Host.Enter(secure, player);
+		Assert.Equal(new[] { "http://www.example.com", "open URL http://www.example.com", "open URL http://www.google.com", "open URL https://www.example.com" }, Host.Said);
 	}
 
 	[Fact]

@@ -122,10 +122,10 @@ public class ViewerTests : SceneTest
 		Assert.False(left.enabled);
 		animator.SetInteger("animer", 6);
 		Host.Click(right.gameObject);
-		Assert.True(right.enabled);
-		Host.Click(right.gameObject);
-		Assert.Equal(8, animator.GetInteger("animer"));
+		Assert.Equal(7, animator.GetInteger("animer"));
 		Assert.False(right.enabled);
+		Host.Click(left.gameObject);
+		Assert.True(right.enabled);
 	}
 
 	[Fact]
