@@ -14,7 +14,7 @@ public class ClickKitTests : SceneTest
 	}
 
 	[Fact]
-	public void J12_AClickOnTheSensorsParentReachesTheActionsBesideIt()
+	public void AClickOnTheSensorsParentReachesTheActionsBesideIt()
 	{
 		var crate = Make("crate");
 		var hider = Kit<ClickHideObject>();
@@ -33,7 +33,7 @@ public class ClickKitTests : SceneTest
 	}
 
 	[Fact]
-	public void J12_AFlagThatIsNotSetSendsNothing()
+	public void AFlagThatIsNotSetSendsNothing()
 	{
 		var exit = Kit<ClickExit>(detectMouseUp: false);
 		var sensor = exit.action.gameObject.GetComponent<ClickSensor>();
@@ -47,7 +47,7 @@ public class ClickKitTests : SceneTest
 	}
 
 	[Fact]
-	public void J12_ClickPlayAnimationRemovesTheSensorOnlyAfterTheClip()
+	public void ClickPlayAnimationRemovesTheSensorOnlyAfterTheClip()
 	{
 		var door = Creature("door", "open");
 		door.clip = new AnimationClip { name = "open", length = 1 };
@@ -64,7 +64,7 @@ public class ClickKitTests : SceneTest
 	}
 
 	[Fact]
-	public void J12_ClickShowObjectHidesItsTargetAtStartAndShowsItOnTheClick()
+	public void ClickShowObjectHidesItsTargetAtStartAndShowsItOnTheClick()
 	{
 		var box = Make("box");
 		var shower = Kit<ClickShowObject>();

@@ -13,7 +13,7 @@ public class TriggerKitTests : SceneTest
 	static T Trigger<T>() where T : Component => Make(typeof(T).Name, typeof(T)).GetComponent<T>();
 
 	[Fact]
-	public void J13_EnteringTheSoundTriggerPlaysSoundToPlayThenRemovesTheTriggerAfterIt()
+	public void EnteringTheSoundTriggerPlaysSoundToPlayThenRemovesTheTriggerAfterIt()
 	{
 		var sound = Trigger<EasyOnTriggerPlaySound>();
 		sound.soundToPlay = new AudioClip { name = "chime", length = 1 };
@@ -30,7 +30,7 @@ public class TriggerKitTests : SceneTest
 	}
 
 	[Fact]
-	public void J13_OpenWebsitePutsHttpInFrontOnlyWhenItIsMissing()
+	public void OpenWebsitePutsHttpInFrontOnlyWhenItIsMissing()
 	{
 		var bare = Trigger<EasyOnTriggerOpenWebsite>();
 		bare.websiteURL = "www.example.com";
@@ -46,7 +46,7 @@ public class TriggerKitTests : SceneTest
 	}
 
 	[Fact]
-	public void J13_GUIAppearDrawsTheRiddleOnlyWhilePlayerStaysInTheTrigger()
+	public void GUIAppearDrawsTheRiddleOnlyWhilePlayerStaysInTheTrigger()
 	{
 		var appear = Make("GUIAppear", typeof(BoxCollider), typeof(GUIAppear));
 		appear.GetComponent<GUIAppear>().riddle = new Texture { name = "riddle" };
@@ -63,7 +63,7 @@ public class TriggerKitTests : SceneTest
 	}
 
 	[Theory, InlineData(false), InlineData(true)]
-	public void J13_HideAndShowTriggersRemoveThemselvesOnlyWhenAsked(bool destroyMeAfterwards)
+	public void HideAndShowTriggersRemoveThemselvesOnlyWhenAsked(bool destroyMeAfterwards)
 	{
 		var crate = Make("crate");
 		var box = Make("box");

@@ -5,7 +5,7 @@ using Xunit;
 public class ViewerTests : SceneTest
 {
 	[Fact]
-	public void J1_AButtonPlaysItsCreaturesClipAndAMissingClipPlaysNothing()
+	public void AButtonPlaysItsCreaturesClipAndAMissingClipPlaysNothing()
 	{
 		var trex = Creature("trex", "roarHigh");
 		var stegosaurus = Creature("stegosaurus", "idle2");
@@ -18,7 +18,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J2_AClipsEventPlaysItsSoundAtTheCreatureAndVozPlaysItsSource()
+	public void AClipsEventPlaysItsSoundAtTheCreatureAndVozPlaysItsSource()
 	{
 		var roar = new AnimationClip { name = "roarHigh", length = 1 };
 		roar.AddEvent(new AnimationEvent { functionName = "dinosaurio_roar2", time = 0.5f });
@@ -46,7 +46,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J3_PanelsStartHiddenAndAButtonTogglesItsOwnAndClosesTheOthersItNames()
+	public void PanelsStartHiddenAndAButtonTogglesItsOwnAndClosesTheOthersItNames()
 	{
 		var hides = new[] { typeof(hide), typeof(hide2), typeof(hide3), typeof(hide4), typeof(hide5), typeof(hide6), typeof(hide7) };
 		var panels = new[] { "TREX", "STEGO", "DIPLO", "TERO", "DILO", "PARA", "DESCRIPCION" }
@@ -71,7 +71,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J4_OptionsPlayEntrarAndSalirInTurnOrFromTheirOwnButtons()
+	public void OptionsPlayEntrarAndSalirInTurnOrFromTheirOwnButtons()
 	{
 		var options = Creature("OPCIONES", "entrar", "salir");
 		var same = Make("animationsamebutton", typeof(animationsamebutton));
@@ -96,7 +96,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J5_HelpLaysOutTheButtonsAndTheArrowsStepAnimerBetweenTheEnds()
+	public void HelpLaysOutTheButtonsAndTheArrowsStepAnimerBetweenTheEnds()
 	{
 		var model = Make("model", typeof(Animator), typeof(AnimationManager));
 		model.GetComponent<AnimationManager>().targetModel = model;
@@ -129,7 +129,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J6_CerrarAppQuits()
+	public void CerrarAppQuits()
 	{
 		Host.Frame();
 		Host.Click(Make("cerrar_app", typeof(cerrar_app)));
@@ -137,7 +137,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J7_ADragOrbitsTheMainCameraAroundItsTargetWithinTheLimits()
+	public void ADragOrbitsTheMainCameraAroundItsTargetWithinTheLimits()
 	{
 		var target = Make("trex");
 		target.transform.position = new Vector3(1, 0, 0);
@@ -154,7 +154,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J7_ClampAngleWrapsOneTurnThenClamps()
+	public void ClampAngleWrapsOneTurnThenClamps()
 	{
 		Assert.Equal(-10, MouseOrbit.ClampAngle(-370, -20, 80));
 		Assert.Equal(40, MouseOrbit.ClampAngle(400, -20, 80));
@@ -163,7 +163,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J8_SceneryMovesAsTimePasses()
+	public void SceneryMovesAsTimePasses()
 	{
 		var fly = Make("CameraFlyScript", typeof(Camera), typeof(CameraFlyScript));
 		fly.transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -181,7 +181,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J9_CloudParticlesAreColouredByTheirHeight()
+	public void CloudParticlesAreColouredByTheirHeight()
 	{
 		var cloud = Make("VolumetriccloudScript", typeof(ParticleEmitter), typeof(VolumetriccloudScript));
 		cloud.transform.position = new Vector3(0, 100, 0);
@@ -194,7 +194,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J10_ALeftClickOnACollideSpawnsFireForTwelveSeconds()
+	public void ALeftClickOnAColliderSpawnsFireForTwelveSeconds()
 	{
 		var camera = Make("Main Camera", typeof(Camera), typeof(FireParticles4));
 		camera.tag = "MainCamera";
@@ -215,7 +215,7 @@ public class ViewerTests : SceneTest
 	}
 
 	[Fact]
-	public void J11_DontdestroySurvivesALevelLoadAndEsconderHidesItsRenderer()
+	public void DontdestroySurvivesALevelLoadAndEsconderHidesItsRenderer()
 	{
 		var kept = Make("dontdestroy", typeof(dontdestroy));
 		var other = Make("other");
