@@ -17,13 +17,12 @@ public class EasyOnTriggerOpenWebsite : MonoBehaviour
 
 	public virtual void OnTriggerEnter()
 	{
-		var x = true;
 		if (websiteURL.IndexOf("http://") == -1 && websiteURL.IndexOf("https://") == -1) {
-			websiteURL = RuntimeServices.op_Addition("http://",websiteURL);
+			websiteURL = "http://" + websiteURL;
 			Debug.Log(websiteURL);
 		}
 		Application.OpenURL(websiteURL);
-		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
+		if (destroyMeAfterwards) UnityEngine.Object.Destroy(gameObject);
 	}
 
 	public virtual void Main()

@@ -1,8 +1,8 @@
-// Stand-in for Boo.Lang.Runtime (not served by any registry here), written from what src/ calls.
+// Stand-in for Boo.Lang.Runtime (not served by any registry here): the scripts only name its
+// namespace, which needs a type to exist.
 namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		public static string op_Addition(string left, string right) => left + right;
 	}
 }
