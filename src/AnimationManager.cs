@@ -20,17 +20,17 @@ public class AnimationManager : MonoBehaviour
 	/// </summary>
 	public virtual void NextAnim()
 	{
-		currentAnim = ((Animator)targetModel.GetComponent(typeof(Animator))).GetInteger("animer");
+		currentAnim = targetModel.GetComponent<Animator>().GetInteger("animer");
 		nextAnim = currentAnim + 1;
-		((Animator)targetModel.GetComponent(typeof(Animator))).SetInteger("animer",nextAnim);
+		targetModel.GetComponent<Animator>().SetInteger("animer",nextAnim);
 	}
 	
 	public virtual void PrevAnim()
 	{
 		// Range limits come from SwitchAnim, which hides buttons at the ends.
-		currentAnim = ((Animator)targetModel.GetComponent(typeof(Animator))).GetInteger("animer");
+		currentAnim = targetModel.GetComponent<Animator>().GetInteger("animer");
 		nextAnim = currentAnim - 1;
-		((Animator)targetModel.GetComponent(typeof(Animator))).SetInteger("animer",nextAnim);
+		targetModel.GetComponent<Animator>().SetInteger("animer",nextAnim);
 	}
 	
 	public virtual void Main()

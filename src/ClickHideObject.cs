@@ -15,12 +15,11 @@ public class ClickHideObject : MonoBehaviour
 
 	public virtual void OnMouseUpEvent()
 	{
-		bool flag = true;
 		// Hides the target first; Destroy on this object waits until the end of the frame.
 		objectToHide.SetActive(false);
-		if (destroyMeAfterwards == flag)
+		if (destroyMeAfterwards)
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object) gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 }

@@ -21,12 +21,11 @@ public class ClickLoadLevel : MonoBehaviour
 
 	public virtual void OnMouseUpEvent()
 	{
-		bool flag = true;
 		// When destroyMeAfterwards is set, this object is destroyed after the load is requested.
 		Application.LoadLevel(sceneFileName);
-		if (destroyMeAfterwards == flag)
+		if (destroyMeAfterwards)
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object) gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 }

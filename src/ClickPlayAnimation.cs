@@ -21,9 +21,8 @@ public class ClickPlayAnimation : MonoBehaviour
 
 	public virtual IEnumerator OnMouseUpEvent()
 	{
-		var x = true;
 		animationToPlay.Play();
-		if (destroyMeAfterwards == x) {
+		if (destroyMeAfterwards) {
 			// Waits one full clip length so the object outlives the animation.
 			yield return new WaitForSeconds(animationToPlay.clip.length);
 			UnityEngine.Object.Destroy(gameObject);

@@ -17,16 +17,14 @@ public class ClickShowObject : MonoBehaviour
 
 	public virtual void Start()
 	{
-		var x = true;
 		// hideBeforeShow defaults to true, so the target starts hidden and the click reveals it.
-		if (hideBeforeShow == x) objectToHide.SetActive(false);
+		if (hideBeforeShow) objectToHide.SetActive(false);
 	}
 
 	public virtual void OnMouseUpEvent()
 	{
-		var x = true;
 		objectToHide.SetActive(true);
-		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
+		if (destroyMeAfterwards) UnityEngine.Object.Destroy(gameObject);
 	}
 
 	public virtual void Main()

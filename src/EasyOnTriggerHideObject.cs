@@ -12,10 +12,9 @@ public class EasyOnTriggerHideObject : MonoBehaviour
 
 	public virtual void OnTriggerEnter()
 	{
-		var x = true;
 		objectToHide.SetActive(false);
 		// Hides the target on every entry; self-destroying makes the trigger fire once.
-		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
+		if (destroyMeAfterwards) UnityEngine.Object.Destroy(gameObject);
 	}
 
 	public virtual void Main()

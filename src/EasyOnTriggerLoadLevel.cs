@@ -17,10 +17,9 @@ public class EasyOnTriggerLoadLevel : MonoBehaviour
 
 	public virtual void OnTriggerEnter()
 	{
-		var x = true;
 		// The scene must be listed in the build settings; the default name is Level2.
 		Application.LoadLevel(sceneFileName);
-		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
+		if (destroyMeAfterwards) UnityEngine.Object.Destroy(gameObject);
 	}
 	
 	public virtual void Main()

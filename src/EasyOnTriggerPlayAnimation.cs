@@ -14,10 +14,9 @@ public class EasyOnTriggerPlayAnimation : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter()
 	{
-		var x = true;
 		// Plays the component's default clip, whose length also sets the destroy delay.
 		animationToPlay.Play();
-		if (destroyMeAfterwards == x) {
+		if (destroyMeAfterwards) {
 			// The trigger object is removed only after that clip has run.
 			yield return new WaitForSeconds(animationToPlay.clip.length);
 			UnityEngine.Object.Destroy(gameObject);

@@ -16,9 +16,8 @@ public class EasyOnTriggerPlaySound : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter()
 	{
-		var x = true;
 		theAudio.Play();
-		if (destroyMeAfterwards == x) {
+		if (destroyMeAfterwards) {
 			// The delay comes from soundToPlay's length, the clip that the AudioSource plays.
 			yield return new WaitForSeconds(soundToPlay.length);
 			UnityEngine.Object.Destroy(gameObject);

@@ -18,10 +18,9 @@ public class EasyOnTriggerShowObject : MonoBehaviour
 
 	public virtual void OnTriggerEnter()
 	{
-		var x = true;
 		// Activates the target on each entry; self-destroying makes the trigger fire once.
 		objectToShow.SetActive(true);
-		if (destroyMeAfterwards == x) UnityEngine.Object.Destroy(gameObject);
+		if (destroyMeAfterwards) UnityEngine.Object.Destroy(gameObject);
 	}
 
 	public virtual void Main()

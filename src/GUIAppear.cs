@@ -26,9 +26,8 @@ public class GUIAppear : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		var x = true;
 		// Drawn at a fixed 1024×512 pixels whatever the screen size.
-		if (guiShow == x) GUI.DrawTexture(new Rect(Screen.width/4.5f, Screen.height/4, 1024, 512), riddle);
+		if (guiShow) GUI.DrawTexture(new Rect(Screen.width/4.5f, Screen.height/4, 1024, 512), riddle);
 	}
 
 	public virtual void Main()

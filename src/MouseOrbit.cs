@@ -36,7 +36,7 @@ public class MouseOrbit : MonoBehaviour
 		x = angles.y;
 		y = angles.x;
 		// Freezes physics rotation so a rigidbody does not fight the orbit.
-		if ((bool)rigidbody) rigidbody.freezeRotation = true;
+		if (rigidbody) rigidbody.freezeRotation = true;
 	}
 
 	public virtual void Update()
@@ -50,7 +50,7 @@ public class MouseOrbit : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		if ((bool)target &&navigation)
+		if (target && navigation)
 		{
 			// For example, an axis value of 1 with xSpeed 250 turns the camera by 5 degrees.
 			x += Input.GetAxis("Mouse X") * xSpeed * 0.02f;

@@ -20,20 +20,20 @@ public class SwitchAnim : MonoBehaviour
 			target.GetComponent<AnimationManager>().PrevAnim();
 
 		// At animer 0 the clicked button hides itself; above 0 the left button shows again.
-		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")==0)
+		if(target.GetComponent<Animator>().GetInteger("animer")==0)
 			guiTexture.enabled=false;
 
-		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")>0){
-			print(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer"));
+		if(target.GetComponent<Animator>().GetInteger("animer")>0){
+			print(target.GetComponent<Animator>().GetInteger("animer"));
 			GameObject.Find("leftButton").guiTexture.enabled=true;
 		}
 
 
 		// From 7 the right button hides itself; below 7 it shows again.
-		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")>6)
+		if(target.GetComponent<Animator>().GetInteger("animer")>6)
 			GameObject.Find("rightButton").guiTexture.enabled=false;
 		
-		if(((Animator)target.GetComponent(typeof(Animator))).GetInteger("animer")<7)
+		if(target.GetComponent<Animator>().GetInteger("animer")<7)
 			GameObject.Find("rightButton").guiTexture.enabled=true;
 	
 	}

@@ -23,7 +23,7 @@ public class VolumetriccloudScript : MonoBehaviour
 	{
 		CloudAlt = transform.position.y - 0;
 		var particles = particleEmitter.particles;
-		for(var i=0; i<((Array)particles).Length; i++) {
+		for(var i=0; i<particles.Length; i++) {
 			// Height above this object over CloudHeight, minus offset: e.g. 10 up with 20 gives
 			// 0.3; Lerp clamps to 0–1.
 			particleHeight = (particles[i].position.y - CloudAlt) / CloudHeight - offset;

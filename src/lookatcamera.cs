@@ -7,8 +7,7 @@ public class lookatcamera : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		Vector3 vector = default(Vector3);
-		vector = Camera.main.transform.position - transform.position;
+		var vector = Camera.main.transform.position - transform.position;
 		// Zeroing the height keeps the object upright, turning it only about the vertical axis.
 		vector.y = 0;
 		transform.rotation = Quaternion.LookRotation(vector);
